@@ -2,8 +2,18 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+internal struct HINSTANCE__
+{
+}
+
 internal class Module
 {
+   [STAThread]
+   static unsafe int Main()
+   {
+      return WinMain(null, null, null, 0);
+   }
+
    /// <summary>
    /// Bodyless extern entry point with Unmanaged implementation; the runtime binds it to native
    /// startup code rather than a managed body, so it must stay extern with PreserveSig.
@@ -16,7 +26,10 @@ internal class Module
    {
       // Windows Forms requires a single-threaded apartment before any control is created, so this
       // must run before the form is constructed.
-      System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;
+      if (System.Threading.Thread.CurrentThread.GetApartmentState() != System.Threading.ApartmentState.STA)
+      {
+         System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;
+      }
       // Visual styles must be enabled before the first window handle is created or controls keep
       // the classic look.
       Application.EnableVisualStyles();
@@ -91,6 +104,16 @@ public partial class Form1 : System.Windows.Forms.Form
    private void btnAdd_Click(object sender, EventArgs e)
    {
       classInfo();
+   }
+
+   private void classInfo()
+   {
+      RadioButton[] grades = { radioButtonGradeF, radioButtonGradeD, radioButtonGradeC, radioButtonGradeB, radiobuttonGradeA };
+      int points = Array.FindIndex(grades, r => r.Checked);
+      decimal units = numericUpDownUnitsAttempted.Value;
+      listBoxClasses.Items.Add(txtClassName.Text + "   " + units + " units   " + grades[points].Text);
+      unitsAttempted += units;
+      totalGPA += points * units;
    }
 
    private void checkBoxPreviousGPA_CheckedChanged(object sender, EventArgs e)
