@@ -35,6 +35,8 @@ public partial class Form1
       gboxGPA = new GroupBox { Text = "GPA", Bounds = new Rectangle(279, 12, 255, 330) };
       gboxGPA.Controls.AddRange(new Control[] { checkBoxPreviousGPA, label4, txtCurrent, label5, numericUpDownCompletedUnits, lblspacer, btnCalculate, label9, txtResult, btnClear });
       btnAdd.Click += btnAdd_Click;
+      btnCalculate.Click += btnCalculate_Click;
+      btnClear.Click += btnClear_Click;
       checkBoxPreviousGPA.CheckedChanged += checkBoxPreviousGPA_CheckedChanged;
       ClientSize = new Size(546, 354);
       Controls.AddRange(new Control[] { gboxClasses, gboxGPA });

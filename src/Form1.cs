@@ -116,6 +116,28 @@ public partial class Form1 : System.Windows.Forms.Form
       totalGPA += points * units;
    }
 
+   private void btnCalculate_Click(object sender, EventArgs e)
+   {
+      decimal current = 0;
+      decimal completed = checkBoxPreviousGPA.Checked ? numericUpDownCompletedUnits.Value : 0;
+      if (checkBoxPreviousGPA.Checked && !decimal.TryParse(txtCurrent.Text, out current))
+      {
+         txtResult.Text = "Enter current GPA";
+      }
+      else
+      {
+         txtResult.Text = unitsAttempted + completed == 0 ? "" : ((totalGPA + current * completed) / (unitsAttempted + completed)).ToString("0.00");
+      }
+   }
+
+   private void btnClear_Click(object sender, EventArgs e)
+   {
+      listBoxClasses.Items.Clear();
+      totalGPA = 0;
+      unitsAttempted = 0;
+      txtResult.Text = "";
+   }
+
    private void checkBoxPreviousGPA_CheckedChanged(object sender, EventArgs e)
    {
       // When the checkbox is cleared, the previous average and completed units become read-only,
