@@ -142,10 +142,8 @@ public partial class Form1 : System.Windows.Forms.Form
    {
       // When the checkbox is cleared, the previous average and completed units become read-only,
       // so the user can only edit them while it is checked.
-      bool isChecked = true;
-
       //if checkbox "I have a previous GPA is checked"
-      if (checkBoxPreviousGPA.Checked == isChecked)
+      if (checkBoxPreviousGPA.Checked)
       {
          txtCurrent.ReadOnly = false;
          numericUpDownCompletedUnits.ReadOnly = false;
